@@ -1,0 +1,8 @@
+CREATE DATABASE IF NOT EXISTS pos;
+CREATE USER IF NOT EXISTS 'pos'@'127.0.0.1' IDENTIFIED BY 'pos';
+GRANT SELECT ON pos.* TO 'pos'@'127.0.0.1';
+CREATE TABLE IF NOT EXISTS pos.ProductLevel (
+    ProductLevelID INT PRIMARY KEY,
+    ProductLevelCode VARCHAR(50),
+    ProductLevelName VARCHAR(100)
+);

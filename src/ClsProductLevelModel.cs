@@ -1,0 +1,10 @@
+using System;
+
+namespace ClsModel
+{
+    public class ClsProductLevelModel
+    {
+        public String ProductLevelCode;
+        public String ProductLevelName;
+    }
+}
