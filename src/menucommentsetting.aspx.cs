@@ -92,6 +92,11 @@ public class MenuCommentSetting_MenuCommentSetting : System.Web.UI.Page, IRequir
         }
     }
 
+    protected void Page_Unload(object sender, EventArgs e)
+    {
+        conn.Close();
+    }
+
     protected String createTableMenuCommentSetting(int lang) {
         int page = 1;
         List<ClsModel.ClsProductLevelModel> productLevelModel = new List<ClsModel.ClsProductLevelModel>();

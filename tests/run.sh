@@ -18,6 +18,7 @@ check "the captions head the table" 0 '<table><tr><th>No.</th><th>Code</th><th>N
 check "page 1 lists the first row" 0 '<tr><td>1</td><td>C01</td><td>Level 01</td></tr>' "$page1"
 check "page 1 leaves out the eleventh" 1 'C11' "$page1"
 check "page 2 lists the eleventh as 11" 0 '<tr><td>11</td><td>C11</td><td>Level 11</td></tr>' "$page2"
+check "each request hands its connection back" 0 1 "$(mysql -Ne "SELECT COUNT(*)=1 FROM information_schema.PROCESSLIST WHERE USER='pos'")"
 nginx -p "$PWD" -c nginx.conf -s stop
 pkill -f fastcgi-mono-server4
 service mariadb stop > /dev/null
