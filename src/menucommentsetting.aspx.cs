@@ -99,9 +99,8 @@ public class MenuCommentSetting_MenuCommentSetting : System.Web.UI.Page, IRequir
 
     protected String createTableMenuCommentSetting(int lang) {
         int page = 1;
-        List<ClsModel.ClsProductLevelModel> productLevelModel = new List<ClsModel.ClsProductLevelModel>();
         // -1 is passed straight to getProductLevel as its third argument.
-        productLevelModel = productLevelService.getProductLevel(db, conn, -1);
+        List<ClsModel.ClsProductLevelModel> productLevelModel = productLevelService.getProductLevel(db, conn, -1);
         
         // Missing "page" leaves page 1; a non-numeric value makes Convert.ToInt32 throw.
         if (Request.QueryString.Get("page") != null)
@@ -120,8 +119,7 @@ public class MenuCommentSetting_MenuCommentSetting : System.Web.UI.Page, IRequir
         xmlPath = Request.PhysicalApplicationPath;
         xmlPath += "\\Resources\\";
         xmlPath += appName;
-        List<pRoMiSeLanguage.Language_Data> dataList = new List<pRoMiSeLanguage.Language_Data>();
-        dataList = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40008, -1, -1, lang, xmlPath);
+        List<pRoMiSeLanguage.Language_Data> dataList = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40008, -1, -1, lang, xmlPath);
 
         // Assumes the language file returns at least four entries for this request; fewer makes
         // the indexing throw.
