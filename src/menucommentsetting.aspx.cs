@@ -76,9 +76,7 @@ public class MenuCommentSetting_MenuCommentSetting : System.Web.UI.Page, IRequir
         // Always true after the default above; the whole block depends on LangID being set first.
         if (Session["LangID"] != null)
         {
-            int lang;
-
-            lang = Convert.ToInt32(Session["LangID"]);
+            int lang = Convert.ToInt32(Session["LangID"]);
 
             connectDB();
             // Must run before createTableMenuCommentSetting, which passes txtLabel on as the
@@ -112,11 +110,9 @@ public class MenuCommentSetting_MenuCommentSetting : System.Web.UI.Page, IRequir
     }
 
     protected void callLanguageXml() {
-        String appName = null;
-        String xmlPath = null;
         int lang = Convert.ToInt32(Session["LangID"]);
-        appName = "Language05.xml";
-        xmlPath = Request.PhysicalApplicationPath;
+        String appName = "Language05.xml";
+        String xmlPath = Request.PhysicalApplicationPath;
         xmlPath += "\\Resources\\";
         xmlPath += appName;
         List<pRoMiSeLanguage.Language_Data> dataList = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40008, -1, -1, lang, xmlPath);
